@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PlayerManager : MonoBehaviour {
+
+	public bool steering;
+
+	public void UpdateInput(bool pressed)
+	{
+		steering = pressed;
+	}
+}
