@@ -15,7 +15,6 @@ static class Example {
 		Physics2D.colliders.Add(pause);
 		Physics2D.colliders.Add(new Transform { tag = "Player", position = new Vector3(2, 3) });
 		InputManager input = new InputManager { guiManager = new GUIManager(), playerManager = new PlayerManager(), mainMenu = new MainMenu(), musicBox = new MusicBoxGUI() };
-		Console.WriteLine("paused exitMenu steering Pause");
 		string line;
 		while((line = Console.ReadLine()) != null)
 		{
@@ -28,6 +27,7 @@ static class Example {
 			if(i >= 0)
 			{
 				Input.mousePosition = new Vector3(float.Parse(f[2]), float.Parse(f[3]));
+				Input.finger = f.Length > 4 ? int.Parse(f[4]) : 0;
 			}
 			Update(input.musicBox);
 			Update(input.mainMenu);

@@ -44,12 +44,14 @@ public enum TouchPhase { Began, Moved, Ended, Canceled }
 public struct Touch {
 	public Vector3 position;
 	public TouchPhase phase;
+	public int fingerId;
 }
 
 public static class Input {
 	public static KeyCode key;
 	public static TouchPhase? phase;
 	public static Vector3 mousePosition;
+	public static int finger;
 
 	public static bool GetKeyDown(KeyCode k)
 	{
@@ -71,7 +73,7 @@ public static class Input {
 		return phase == TouchPhase.Ended;
 	}
 
-	public static Touch[] touches => phase == null ? new Touch[0] : new[] { new Touch { position = mousePosition, phase = phase.Value } };
+	public static Touch[] touches => phase == null ? new Touch[0] : new[] { new Touch { position = mousePosition, phase = phase.Value, fingerId = finger } };
 }
 
 public class Camera {
