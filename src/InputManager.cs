@@ -19,6 +19,7 @@ public class InputManager : MonoBehaviour {
 	Vector3 inputPos;
 	Vector3 tempPos;
 	Transform button;
+	int finger;
 	
 	// Update is called once per frame
 	void Update () {
@@ -97,7 +98,11 @@ public class InputManager : MonoBehaviour {
 				hit = Physics2D.Raycast(inputPos,new Vector2(0,0),0.1f,mask);
 				if(hit.collider != null)
 				{
-					ButtonPressed(hit.transform);
+					if(!button)
+					{
+						finger = touch.fingerId;
+						ButtonPressed(hit.transform);
+					}
 				}
 				else
 				{
@@ -107,14 +112,14 @@ public class InputManager : MonoBehaviour {
 			else if(touch.phase == TouchPhase.Moved)
 			{
 				hit = Physics2D.Raycast(inputPos,new Vector2(0,0),0.1f,mask);
-				if(hit.collider == null && button)
+				if(hit.collider == null && button && touch.fingerId == finger)
 				{
 					ButtonReleased();
 				}
 			}			
 			else if(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
 			{
-				if(button)
+				if(button && touch.fingerId == finger)
 				{
 					ButtonReleased();
 				}
